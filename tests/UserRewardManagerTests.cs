@@ -14,8 +14,8 @@ public class UserRewardManagerTests
         manager = new GameObject().AddComponent<userrewardmanager>();
         manager.missionpanel = Inactive();
         manager.starspanel = Inactive();
-        manager.missionmarks = Enumerable.Range(0, 21).Select(i => Inactive()).ToArray();
-        manager.starmarks = Enumerable.Range(0, 20).Select(i => Inactive()).ToArray();
+        manager.missionmarks = Marks(21);
+        manager.starmarks = Marks(20);
         foreach (string key in new[] { "PlayerCoin", "SingleBreaker", "ColumnBreaker", "RowBreaker" })
         {
             PlayerPrefs.SetInt(key, 0);
@@ -27,6 +27,11 @@ public class UserRewardManagerTests
         GameObject gameObject = new GameObject();
         gameObject.SetActive(false);
         return gameObject;
+    }
+
+    private static GameObject[] Marks(int count)
+    {
+        return Enumerable.Range(0, count).Select(i => Inactive()).ToArray();
     }
 
     private static int Ticks(GameObject[] marks)
@@ -55,7 +60,7 @@ public class UserRewardManagerTests
         Assert.True(manager.missionmarks.Take(10).All(mark => mark.activeSelf));
         Assert.False(manager.missionmarks[10].activeSelf);
 
-        manager.missionmarks = Enumerable.Range(0, 21).Select(i => Inactive()).ToArray();
+        manager.missionmarks = Marks(21);
         manager.CloseMissionPanel();
         PlayerPrefs.SetInt("LevelCount", 5);
         manager.showMissionPanel();
@@ -85,7 +90,7 @@ public class UserRewardManagerTests
         Assert.True(manager.starspanel.activeSelf);
         Assert.Equal(9, Ticks(manager.starmarks));
 
-        manager.starmarks = Enumerable.Range(0, 20).Select(i => Inactive()).ToArray();
+        manager.starmarks = Marks(20);
         PlayerPrefs.SetInt("StarCount", 21);
         manager.showstarspanel();
         Assert.Equal(0, Ticks(manager.starmarks));

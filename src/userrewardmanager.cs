@@ -159,7 +159,7 @@ public class userrewardmanager : MonoBehaviour
         // again.
         switch (PlayerPrefs.GetInt("LevelCount"))
         {
-            case 2:
+            case 3:
                 // Every grant here reads the current amount from GameData and saves that amount
                 // plus the bonus. For example, 200 coins at level 30 becomes 400.
                 GameData.instance.SavePlayerCoin(GameData.instance.GetPlayerCoin() + 50);

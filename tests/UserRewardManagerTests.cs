@@ -110,6 +110,7 @@ public class UserRewardManagerTests
     }
 
     [Theory]
+    [InlineData(3, 50, 0, 0, 0)]
     [InlineData(30, 200, 3, 0, 0)]
     [InlineData(40, 0, 0, 3, 3)]
     [InlineData(5, 0, 0, 0, 0)]

@@ -34,7 +34,7 @@ public class userrewardmanager : MonoBehaviour
     /// </summary>
     public void showMissionPanel()
     {
-        missionpanel.gameObject.SetActive(true);
+        missionpanel.SetActive(true);
         // Ticks are shown only when LevelCount equals one of these exact levels. Any other value,
         // including the 0 that PlayerPrefs.GetInt returns when the key was never saved, opens the
         // panel without activating any tick.
@@ -76,7 +76,7 @@ public class userrewardmanager : MonoBehaviour
     /// </summary>
     public void CloseMissionPanel()
     {
-        missionpanel.gameObject.SetActive(false);
+        missionpanel.SetActive(false);
     }
 
 
@@ -86,7 +86,7 @@ public class userrewardmanager : MonoBehaviour
     public void showstarspanel()
     {
 
-        starspanel.gameObject.SetActive(true);
+        starspanel.SetActive(true);
         // Star counts 1 to 20 show that many ticks, so starmarks needs at least 20 entries. A
         // count of 0 or above 20 shows none.
         switch (PlayerPrefs.GetInt("StarCount"))
@@ -119,7 +119,7 @@ public class userrewardmanager : MonoBehaviour
     /// </summary>
     public void closestarspanel()
     {
-        starspanel.gameObject.SetActive(false);
+        starspanel.SetActive(false);
     }
 
     public void sendstarrewards()
@@ -286,7 +286,7 @@ public class userrewardmanager : MonoBehaviour
     {
         for (int i = 0; i < count; i++)
         {
-            marks[i].gameObject.SetActive(true);
+            marks[i].SetActive(true);
         }
     }
 }
